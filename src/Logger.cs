@@ -58,7 +58,7 @@ namespace KLicenCommon {
 
       // type에 무관하게 string 보냄
       if (manager != null) {
-        manager.Publish(message);
+        manager.PublishOnUIThread(message);
       }
     }
   }
